@@ -14,13 +14,18 @@ public class JouhouTests
         roster.engine = engine;
         var ids = typeof(MsJouhouSouRetuKaoIconHyouji).GetFields().Select(f => f.Name)
             .Where(n => n.StartsWith("retuSyoji")).Select(n => n.Substring("retuSyoji".Length)).ToList();
-        for (int i = 0; i < ids.Count; i++) engine.Param.SetParameter("PtChara[" + ids[i] + "].lv", i % 4 == 1 ? i : 0);
-        roster.gameObject.SetActive(true);
         Assert.Equal(15, ids.Count);
-        for (int i = 0; i < ids.Count; i++)
+        // Each character owned alone in turn, so that every face reads its own character's lv.
+        foreach (var owned in ids)
         {
-            Assert.Equal(i % 4 == 1, Scene.Object(roster, "retuSyoji" + ids[i]).activeSelf);
-            Assert.Equal(i % 4 != 1, Scene.Object(roster, "retuMisyoji" + ids[i]).activeSelf);
+            foreach (var id in ids) engine.Param.SetParameter("PtChara[" + id + "].lv", id == owned ? 2 : 0);
+            roster.gameObject.SetActive(false);
+            roster.gameObject.SetActive(true);
+            foreach (var id in ids)
+            {
+                Assert.Equal(id == owned, Scene.Object(roster, "retuSyoji" + id).activeSelf);
+                Assert.Equal(id != owned, Scene.Object(roster, "retuMisyoji" + id).activeSelf);
+            }
         }
     }
 
