@@ -58,9 +58,9 @@ public class MsJouhouTousyouPrmRoad : MonoBehaviour {
 
 		//数値を渡されたキャラから変えることで参照するキャラを替える
 		//未所持判定
-		var lv1 = (int)engine.Param.GetParameter("PtChara[" + bangouNamae + "].lv");
+		var lv = (int)engine.Param.GetParameter("PtChara[" + bangouNamae + "].lv");
 
-		if(lv1 == 0){
+		if(lv == 0){
 			//未所持状態
 			misyoji.gameObject.SetActive (true);
 		}else{
@@ -68,10 +68,10 @@ public class MsJouhouTousyouPrmRoad : MonoBehaviour {
 			syoji.gameObject.SetActive (true);
 
 			//属性判定
-			var zokusei00 = (string)engine.Param.GetParameter("PtChara[" + bangouNamae + "].zokusei");
+			var zokusei = (string)engine.Param.GetParameter("PtChara[" + bangouNamae + "].zokusei");
 			// Only the matching element icon is turned on; an unknown value turns none on. Icons
 			// are never turned off here.
-			switch(zokusei00){
+			switch(zokusei){
 				case "火":
 					zokuseiKa.gameObject.SetActive (true);
 					break;
@@ -92,57 +92,57 @@ public class MsJouhouTousyouPrmRoad : MonoBehaviour {
 			}
 
 			//名前
-			string meiNaose = (string)engine.Param.GetParameter("PtChara[" + bangouNamae + "].yobina");
-			meiText.text = meiNaose;
+			string mei = (string)engine.Param.GetParameter("PtChara[" + bangouNamae + "].yobina");
+			meiText.text = mei;
 
 			//Lv
-			lvText.text = lv1+ "";
+			lvText.text = lv+ "";
 
 			//exp
-			var exp01 = (int)engine.Param.GetParameter("PtChara[" + bangouNamae + "].exp");
-			expText.text = exp01 + "";
+			var exp = (int)engine.Param.GetParameter("PtChara[" + bangouNamae + "].exp");
+			expText.text = exp + "";
 
 			//次のLvまでのexp
-			var nextExp = GetComponent<MsStatusSyutokuChara> ().CharaNextLvKeisan(bangouNamae, lv1, exp01);
+			var nextExp = GetComponent<MsStatusSyutokuChara> ().CharaNextLvKeisan(bangouNamae, lv, exp);
 			nextExpText.text = nextExp + "";
 
 			//玉鋼
-			var tamahagane01 = (int)engine.Param.GetParameter("PtChara[" + bangouNamae + "].tamahagane");
-			tamahaganeText.text = tamahagane01 + "";
+			var tamahagane = (int)engine.Param.GetParameter("PtChara[" + bangouNamae + "].tamahagane");
+			tamahaganeText.text = tamahagane + "";
 
 			//hp
-			var hp1 = (int)engine.Param.GetParameter("Pt" + bangouNamae + "[lv" + lv1 + "].hp");
-			hpText.text = hp1 + "";
+			var hp = (int)engine.Param.GetParameter("Pt" + bangouNamae + "[lv" + lv + "].hp");
+			hpText.text = hp + "";
 			//sp
-			var sp1 = (int)engine.Param.GetParameter("Pt" + bangouNamae + "[lv" + lv1 + "].sp");
-			spText.text = sp1 + "";
+			var sp = (int)engine.Param.GetParameter("Pt" + bangouNamae + "[lv" + lv + "].sp");
+			spText.text = sp + "";
 
 			//攻撃
-			var kougeki = (int)engine.Param.GetParameter ("Pt" + bangouNamae + "[lv" + lv1 + "].kougeki");
+			var kougeki = (int)engine.Param.GetParameter ("Pt" + bangouNamae + "[lv" + lv + "].kougeki");
 			kougekiText.text = kougeki + "";
 			//守備
-			var bougyo = (int)engine.Param.GetParameter ("Pt" + bangouNamae + "[lv" + lv1 + "].bougyo");
+			var bougyo = (int)engine.Param.GetParameter ("Pt" + bangouNamae + "[lv" + lv + "].bougyo");
 			bougyoText.text = bougyo + "";
 
 			//素早さ
-			var subayasa = (int)engine.Param.GetParameter ("Pt" + bangouNamae + "[lv" + lv1 + "].subayasa");
+			var subayasa = (int)engine.Param.GetParameter ("Pt" + bangouNamae + "[lv" + lv + "].subayasa");
 			subayasaText.text = subayasa + "";
 			//回避
-			var kaihi = (int)engine.Param.GetParameter ("Pt" + bangouNamae + "[lv" + lv1 + "].kaihi");
+			var kaihi = (int)engine.Param.GetParameter ("Pt" + bangouNamae + "[lv" + lv + "].kaihi");
 			kaihiText.text = kaihi + "";
 
 			//命中
-			var meityuu = (int)engine.Param.GetParameter ("Pt" + bangouNamae + "[lv" + lv1 + "].meityuu");
+			var meityuu = (int)engine.Param.GetParameter ("Pt" + bangouNamae + "[lv" + lv + "].meityuu");
 			meityuuText.text = meityuu + "";
 			//会心
-			var kaisin = (int)engine.Param.GetParameter ("Pt" + bangouNamae + "[lv" + lv1 + "].kaisin");
+			var kaisin = (int)engine.Param.GetParameter ("Pt" + bangouNamae + "[lv" + lv + "].kaisin");
 			kaisinText.text = kaisin + "";
 
 			//忍耐
-			var nintai = (int)engine.Param.GetParameter ("Pt" + bangouNamae + "[lv" + lv1 + "].nintai");
+			var nintai = (int)engine.Param.GetParameter ("Pt" + bangouNamae + "[lv" + lv + "].nintai");
 			nintaiText.text = nintai + "";
 			//運
-			var un = (int)engine.Param.GetParameter ("Pt" + bangouNamae + "[lv" + lv1 + "].un");
+			var un = (int)engine.Param.GetParameter ("Pt" + bangouNamae + "[lv" + lv + "].un");
 			unText.text = un + "";	
 		}
 	}
