@@ -19,11 +19,11 @@ public class MsSentougoSyouriAnimationSaisei : MonoBehaviour
         dai2sekiJLvUp.SetActive(false);
     }
 
-    public void LvUpAnimationSaisei(int sekiSuu)
+    public void LvUpAnimationSaisei(int sekiBangou)
     {
         // Only 1 selects the first slot; any other value, including 0, plays the second slot's
         // animation.
-        if(sekiSuu == 1)
+        if(sekiBangou == 1)
         {
             dai1sekiLvUp.SetActive(true);
             dai1sekiLvUp.GetComponent<LvUpTween>().LvUp();
@@ -37,9 +37,9 @@ public class MsSentougoSyouriAnimationSaisei : MonoBehaviour
     /// <summary>
     /// Same slot rule as level-up: 1 is the first slot, anything else the second.
     /// </summary>
-    public void JLvUpAnimationSaisei(int sekiSuu)
+    public void JLvUpAnimationSaisei(int sekiBangou)
     {
-        if(sekiSuu == 1)
+        if(sekiBangou == 1)
         {
             dai1sekiJLvUp.SetActive(true);
             dai1sekiJLvUp.GetComponent<LvUpTween>().LvUp();
