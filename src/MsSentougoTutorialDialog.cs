@@ -1,11 +1,8 @@
 using UnityEngine;
-using UnityEngine.UI;
-using DG.Tweening;
 
 public class MsSentougoTutorialDialog : MonoBehaviour
 {
     private int timeiNo;
-    private int getKosuu;
     private bool isTutorialObj2Hyouji;
     [Header("チュートリアルオブジェクト")]public GameObject[] tutorialObj = new GameObject[4];
     [Header("チュートリアルオブジェクト2")]public GameObject[] tutorialObj2 = new GameObject[2];
